@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace WPFVisifireChartsTestest
+{
+    public partial class App : Application
+    {
+    }
+}
