@@ -7,7 +7,6 @@ using System.Windows.Controls;
 using Visifire.Charts;
 using System.Runtime.CompilerServices;
 using System.Threading;
-using HXM.NET.CommonHelper.WPFFramework.UserControls.ProgressBusy;
 using System.Windows.Threading;
 
 namespace WPFVisifireChartsTestest
