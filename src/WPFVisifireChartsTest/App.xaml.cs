@@ -1,6 +1,6 @@
 using System.Windows;
 
-namespace WPFVisifireChartsTestest
+namespace WPFVisifireChartsTest
 {
     public partial class App : Application
     {

@@ -9,7 +9,7 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Threading;
 
-namespace WPFVisifireChartsTestest
+namespace WPFVisifireChartsTest
 {
     public partial class MainWindow : Window
     {

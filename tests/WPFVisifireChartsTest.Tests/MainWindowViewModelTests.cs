@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using WPFVisifireChartsTestest;
+using WPFVisifireChartsTest;
 using Xunit;
 
 namespace WPFVisifireChartsTest.Tests
