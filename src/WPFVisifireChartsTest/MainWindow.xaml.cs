@@ -40,10 +40,10 @@ namespace WPFVisifireChartsTest
             mainWindowViewModel = new MainWindowViewModel();
             this.DataContext = mainWindowViewModel;
 
-            timer = new Timer(Genarate, this, 3000, 3000);
+            timer = new Timer(Generate, this, 3000, 3000);
         }
 
-        private void Genarate(object state)
+        private void Generate(object state)
         {
             this.Dispatcher.BeginInvoke(new Action(() =>
             {
